@@ -1,0 +1,9 @@
+namespace JalviTo
+{
+public class ActiveXControl
+{
+	public ActiveXControl()
+	{
+	}
+}
+}

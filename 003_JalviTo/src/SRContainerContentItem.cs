@@ -1,0 +1,43 @@
+using ManagedUtilities;
+
+namespace JalviTo
+{
+    /// <summary>
+    /// This class represents a non-Sends From Implantation SR Content Item
+    /// </summary>
+    public partial class SRContainerContentItem : SRContentItem
+    {
+        private string fcontinuityOfContent;
+
+        private SRContainerContentItem()
+        {
+        }
+
+        public unsafe SRContainerContentItem(TDicomDataSet* contentSequenceDataSet, string inNodeNumber)
+        {
+            string trMessage = null;
+            Initialize();
+            fNodeNumber = inNodeNumber;
+            trMessage = "Entering constructor for CONTAINER Content Item for node number " + inNodeNumber;
+            ShowCaseTrace.WriteVerbose(ShowCaseTrace.SRSwitch.TraceVerbose, trMessage);
+            ParseContentItem(contentSequenceDataSet);
+        }
+
+        /// <summary>
+        /// Returns the ContinuityOfContent which should be one of SEPARATE or CONTINUOS for the
+        /// SR Container Content Item
+        /// </summary>
+        /// <returns>Continuity of Content which is either SEPARATE or CONTINUOUS</returns>
+        public string GetContinuityOfContent()
+        {
+            string result = fcontinuityOfContent;
+            return result;
+        }
+
+        protected void Initialize()
+        {
+            InitializeBase();
+            fcontinuityOfContent = "";
+        }
+    }
+}
