@@ -10,7 +10,7 @@ namespace DICOMIMAGELib {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("DEC2DEC2-5A20-11CF-BE61-0080C72EDD2D")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _DDicomImage {
+    public partial interface _DDicomImage {
         
         /// <summary>
         /// SaveAs Method

@@ -5,7 +5,7 @@ namespace DICOMIMAGELib
     using System.Runtime.InteropServices;
 
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DICOMIMAGELib._DDicomImageEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), Guid("DEC2DEC4-5A20-11CF-BE61-0080C72EDD2D")]
-    public class DicomImageClass : _DDicomImage, DicomImage, _DDicomImageEvents_Event
+    public partial class DicomImageClass : _DDicomImage, DicomImage, _DDicomImageEvents_Event
     {
         [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
