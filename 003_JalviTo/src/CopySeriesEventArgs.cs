@@ -1,7 +1,7 @@
 using System;
 namespace JalviTo
 {
-public class CopySeriesEventArgs : EventArgs
+public partial class CopySeriesEventArgs : EventArgs
 {
 	private int fTotalBytesInSeries;
 	private int fBytesCopiedInSeries;

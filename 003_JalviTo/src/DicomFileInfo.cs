@@ -26,6 +26,7 @@ namespace JalviTo
             fDicomFile = null;
             fImageFile =  null;
             fSRFile = null;
+            OpenFile();
         }
 
         public string GetUID()

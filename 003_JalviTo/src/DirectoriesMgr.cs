@@ -30,6 +30,7 @@ namespace JalviTo
                               string viewerVolume,
                               [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool canWriteCDs)
         {
+            DicomDirectoriesSingleton.SetDirectoriesMgr(this);
             fSkipFloppy = skipFloppy;
             fIsViewer = isViewer;
             fViewerVolume = viewerVolume;

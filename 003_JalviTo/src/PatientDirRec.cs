@@ -3,7 +3,7 @@ using System.Resources;
 using System.Windows.Forms;
 namespace JalviTo
 {
-public class PatientDirRec
+public partial class PatientDirRec
 {
 	private PatientName fPatientName;
 	private string fPatientNumber;

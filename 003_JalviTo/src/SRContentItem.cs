@@ -7,7 +7,7 @@ namespace JalviTo
 	/// <summary>
 	/// This class represents a non-Sends From Implantation SR Content Item
 	/// </summary>
-	public abstract class SRContentItem
+	public abstract partial class SRContentItem
 	{
         public enum SRRelationshipType { HasConceptModRelationship = 7, SelectedFromRelationship = 6, InferredFromRelationship = 5, HasAcqContextRelationship = 4, HasObsContextRelationship = 3, HasPropertiesRelationship = 2, ContainsRelationship = 1, UnknownRelationship = 0 };
 

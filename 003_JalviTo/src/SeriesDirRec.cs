@@ -1,7 +1,7 @@
 using ManagedUtilities;
 namespace JalviTo
 {
-public class SeriesDirRec
+public partial class SeriesDirRec
 {
 	private string fSeriesUID;
 	private string fModality;

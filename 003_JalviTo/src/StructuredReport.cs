@@ -4,7 +4,7 @@ using ManagedUtilities;
 using ManagedUtilities.Ex;
 namespace JalviTo
 {
-    public class StructuredReport : IDisposable
+    public partial class StructuredReport : IDisposable
     {
         public enum SRType { BasicTextSR = 7, CardiacCathSR = 6, USOBGynSR = 5, USVascularSR = 4, USPediatricCardiacSR = 3, USAdultCardiacSR = 2, NoTemplateSR = 1, Unknown = 0 };
         private string f_strPath;
@@ -197,6 +197,7 @@ namespace JalviTo
             if (disposing)
             {
                 FreePdfBuffer();
+                FreeSRFile();
             }
         }
 

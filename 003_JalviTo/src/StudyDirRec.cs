@@ -3,7 +3,7 @@ using System.Resources;
 using System.Windows.Forms;
 namespace JalviTo
 {
-public class StudyDirRec
+public partial class StudyDirRec
 {
 	private PatientName fPatientName;
 	private string fPatientNumber;
@@ -60,7 +60,7 @@ public class StudyDirRec
 		return this.fReferringPhysician.GetDisplayablePatientName();
 	}
 
-	public unsafe bool GetPatientDirRec(PatientDirRec thePatient)
+	public unsafe bool GetPatientDirRec(ref PatientDirRec thePatient)
 	{
 		TPatientDoc* ptr = null;
 		TStudyDoc* cast = null;

@@ -1,0 +1,11 @@
+namespace JalviTo
+{
+    public partial class SRContainerContentItem
+    {
+        private unsafe void ParseContentItem(TDicomDataSet* contentSequenceDataSet)
+        {
+            ParseContentItem(contentSequenceDataSet, 0);
+            fcontinuityOfContent = Module1.Get<TDicomDataSet>(contentSequenceDataSet).GetString(0x0040, 0xA050) ?? "";
+        }
+    }
+}
