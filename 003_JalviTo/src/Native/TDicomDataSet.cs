@@ -33,6 +33,7 @@ namespace JalviTo
 
         private SortedList<uint, TDicomElement> fElements = new SortedList<uint, TDicomElement>();
         public long fOffset;
+        public string fTransferSyntaxUID;
 
         public static uint MakeTag(int group, int element)
         {
@@ -152,7 +153,7 @@ namespace JalviTo
                 bool explicitVR = meta.GetString(0x0002, 0x0010) != "1.2.840.10008.1.2";
                 result = new TDicomDataSet();
                 result.ReadElements(bytes, ref position, bytes.Length, explicitVR);
-                result.CopyElement(meta, 0x0002, 0x0010);
+                result.fTransferSyntaxUID = meta.GetString(0x0002, 0x0010);
             }
             return result;
         }

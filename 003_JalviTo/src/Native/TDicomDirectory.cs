@@ -58,9 +58,13 @@ namespace JalviTo
             fTitle = title ?? "";
             if (File.Exists(fPath))
             {
+                Dictionary<TDicomDataSet, List<TDicomDataSet>> children = new Dictionary<TDicomDataSet, List<TDicomDataSet>>();
+                foreach (TDicomDoc doc in GetAllDocs())
+                {
+                    children[doc.fDataSet] = doc.fChildren.ConvertAll(child => child.fDataSet);
+                }
                 fDataSet.SetString(0x0004, 0x1130, "CS", fTitle);
-                fDataSet.WriteFile(fPath, kDirectoryStorage, NewUID());
-                Read();
+                WriteDICOMDIR(fDataSet, fPatients.ConvertAll(patient => patient.fDataSet), children);
             }
         }
 
@@ -211,7 +215,7 @@ namespace JalviTo
                     instance.SetString(0x0004, 0x1500, "CS", file.Substring(folder.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '\\'));
                     instance.SetString(0x0004, 0x1510, "UI", dataSet.GetString(0x0008, 0x0016));
                     instance.SetString(0x0004, 0x1511, "UI", dataSet.GetString(0x0008, 0x0018));
-                    instance.SetString(0x0004, 0x1512, "UI", dataSet.GetString(0x0002, 0x0010));
+                    instance.SetString(0x0004, 0x1512, "UI", dataSet.fTransferSyntaxUID);
                 }
             }
 
@@ -223,6 +227,14 @@ namespace JalviTo
             dicomdir.SetUInt(0x0004, 0x1202, "UL", 0);
             dicomdir.SetUInt(0x0004, 0x1212, "US", 0);
             dicomdir.SetItems(0x0004, 0x1220, records);
+            WriteDICOMDIR(dicomdir, patients, children);
+        }
+
+        /// <summary>
+        ///  Writes the DICOMDIR once to place its records, links them by their offsets, writes it again and reads it back.
+        /// </summary>
+        private void WriteDICOMDIR(TDicomDataSet dicomdir, List<TDicomDataSet> patients, Dictionary<TDicomDataSet, List<TDicomDataSet>> children)
+        {
             string instanceUID = NewUID();
             dicomdir.WriteFile(fPath, kDirectoryStorage, instanceUID);
             LinkRecords(dicomdir, patients, children);
