@@ -27,7 +27,7 @@ namespace EvlatorControlLibrary
             string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
             fMeasurementDictionary = new SRMeasurementCardiacDictionary();
-            fMeasurementDictionary.LoadDictionaryFile(strPath + "\\SRDictionary.txt");
+            fMeasurementDictionary.LoadDictionaryFile(Path.Combine(strPath, "SRDictionary.txt"));
         }
 
         #endregion

@@ -97,7 +97,7 @@ namespace EvlatorControlLibrary
 
         public override void Export( System.IO.StreamWriter streamWriter, ExportFormat format)
         {
-            if (format == ExportFormat.Format_csv)
+            if (format == ExportFormat.Format_CSV)
             {
                 if (fInstitutionTextbox.Text.Length > 0)
                     streamWriter.WriteLine(Properties.Resources.sInstitutionName.Replace(",", "") + "," + fInstitutionTextbox.Text.Replace(",", ""));

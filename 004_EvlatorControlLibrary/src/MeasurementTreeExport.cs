@@ -730,7 +730,7 @@ namespace EvlatorControlLibrary
 
         public override void Export(StreamWriter streamWriter, MeasurementControl.ExportFormat format)
         {
-            if (format == MeasurementControl.ExportFormat.Format_Csv)
+            if (format == MeasurementControl.ExportFormat.Format_CSV)
             {
                 streamWriter.WriteLine();
 

@@ -27,7 +27,7 @@ namespace EvlatorControlLibrary
             directory = Path.GetDirectoryName(assemblyPath);
 
             fMeasurementDictionary = new SRMeasurementBasicDictionary();
-            fMeasurementDictionary.LoadDictionaryFile(directory + "\\VascularSRDictionary.txt");
+            fMeasurementDictionary.LoadDictionaryFile(Path.Combine(directory, "VascularSRDictionary.txt"));
         }
 
         protected override void Dispose(bool disposing)
