@@ -148,6 +148,43 @@ namespace ShowCase.Tests
         }
 
         [Fact]
+        public void DirectoryStatusFollowsItsSettingsAndCloseAndDisposeReleaseIt()
+        {
+            string folder = TestData.CopyWithoutDicomdir();
+            try
+            {
+                DirectoriesMgr mgr = NewViewerMgr();
+                DicomDirectory directory = mgr.AddToFolderDirList(folder, false);
+                Assert.False(directory.HasDICOMDIR());
+                Assert.Empty(directory.GetPatientList());
+                Assert.Equal("/" + Path.GetFileName(folder), directory.GetDisplayName());
+                Directory.CreateDirectory(Path.Combine(folder, "IC_transfers"));
+                Assert.True(directory.IsDownloadFolder());
+
+                directory.SetRemovable(true);
+                Assert.True(directory.IsRemovable());
+                Assert.True(directory.OpenForUpdating());
+                directory.SetWritable(false);
+                Assert.False(directory.OpenForUpdating());
+
+                directory.CreateDICOMDIR();
+                Assert.True(directory.IsCurrent());
+                directory.ForceRefresh();
+                Assert.False(directory.IsCurrent());
+                directory.CloseFile();
+                directory.ClearAllDirectoryRecords();
+                Assert.Empty(directory.GetSeriesList());
+
+                directory.Dispose();
+                Assert.DoesNotContain(directory, mgr.GetFolderDirList());
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void DrivesListOnlyTheReadyAndAllowedOnes()
         {
             List<AvailableDrive> drives = new DirectoriesMgr(false, false, "", false).GetAvailableDriveList();
