@@ -105,19 +105,9 @@ namespace JalviTo
             fReadTime = GetWriteTime();
         }
 
-        public string GetPath()
-        {
-            return fPath;
-        }
-
         public FileSpec* GetFileSpecPtr()
         {
             return fFileSpec;
-        }
-
-        public TDicomDataSet GetDataSet()
-        {
-            return fDataSet;
         }
 
         public TDicomDataSet* GetDataSetPointer()
