@@ -2,7 +2,7 @@ using System;
 
 namespace JalviTo
 {
-    public class USBLicenseInfo:IDisposable
+    public partial class USBLicenseInfo:IDisposable
     {
         private unsafe TUSBLicenseInfo fTUSBLicenseInfo;
 

@@ -1,0 +1,10 @@
+namespace JalviTo
+{
+    public partial class USBLicenseInfo
+    {
+        public USBLicenseInfo()
+        {
+            fTUSBLicenseInfo = new TUSBLicenseInfo();
+        }
+    }
+}
