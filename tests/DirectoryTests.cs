@@ -187,9 +187,24 @@ namespace ShowCase.Tests
         [Fact]
         public void DrivesListOnlyTheReadyAndAllowedOnes()
         {
-            List<AvailableDrive> drives = new DirectoriesMgr(false, false, "", false).GetAvailableDriveList();
+            DirectoriesMgr mgr = new DirectoriesMgr(false, false, "", false);
+            List<AvailableDrive> drives = mgr.GetAvailableDriveList();
             Assert.Contains(drives, drive => drive.GetDriveLetter() == "/");
             Assert.All(drives, drive => Assert.True(drive.GetDriveInfo().IsReady));
+
+            string folder = TestData.CopyWithoutDicomdir();
+            try
+            {
+                File.Copy(TestData.File("DICOMDIR"), Path.Combine(folder, "DICOMDIR"));
+                DicomDirectory volume = mgr.AddToDirList(folder);
+                Assert.Equal("/", volume.GetDriveInfo().Name);
+                Assert.True(volume.OpenForUpdating());
+                Assert.False(volume.IsRemovable());
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
 
             List<AvailableDrive> viewerDrives = NewViewerMgr().GetAvailableDriveList();
             Assert.Single(viewerDrives);

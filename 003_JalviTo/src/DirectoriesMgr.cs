@@ -98,7 +98,7 @@ namespace JalviTo
                 fDirList.Add(folderDir);
                 folderDir.SetMarkedToRemember(false);
 
-                strDrive = directoryFullPath.Substring(0, 3);
+                strDrive = Path.GetPathRoot(directoryFullPath);
                 availableDrive = FindAvailableDrive(strDrive);
 
                 if (null != availableDrive)
