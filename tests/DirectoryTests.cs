@@ -134,8 +134,6 @@ namespace ShowCase.Tests
             Assert.Equal(2, image.GetImageNumber());
             Assert.Equal(TestData.File("IMG2"), image.GetImagePath());
             Assert.Equal(1, image.GetDiskSpaceInKBytes());
-            Assert.True(image.SetImageNumber(7));
-            Assert.Equal(7, new ImageDirRec(directory.GetUmImage(image.GetInstanceUID()), directory).GetImageNumber());
 
             StructReportDirRec report = new StructReportDirRec(directory.GetUmSR("1.2.826.0.1.3680043.9.7001.1.2.1"), directory);
             Assert.Equal(TestData.File("ECHOSR"), report.GetSRPath());
@@ -145,6 +143,19 @@ namespace ShowCase.Tests
             Assert.False(directory.IsSeriesInDirectory("1.2.3"));
             Assert.True(directory.GetFileSpaceUsed() > 0);
             Assert.True(directory.GetAvailableSpace() > 0);
+
+            string folder = TestData.CopyWithoutDicomdir();
+            try
+            {
+                DicomDirectory created = NewViewerMgr().CreateOrReplaceDirectory(folder, "SCRATCH", false);
+                Assert.True(new ImageDirRec(created.GetUmImage(image.GetInstanceUID()), created).SetImageNumber(7));
+                DicomDirectory reopened = NewViewerMgr().AddToFolderDirList(folder, false);
+                Assert.Equal(7, new ImageDirRec(reopened.GetUmImage(image.GetInstanceUID()), reopened).GetImageNumber());
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

@@ -107,7 +107,8 @@ internal static unsafe class Module1
 
     public static void Image_setImageNumber(TImageDoc* image, int imageNumber)
     {
-        Get<TDicomDoc>(image).fDataSet.SetString(0x0020, 0x0013, "IS", imageNumber.ToString());
+        TDicomDoc doc = Get<TDicomDoc>(image);
+        doc.fDirectory.SetImageNumber(doc, imageNumber);
     }
 
     public static int Dicom_getItemSizeKBytes(TDicomDoc* item)

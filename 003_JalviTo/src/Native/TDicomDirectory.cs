@@ -58,13 +58,20 @@ namespace JalviTo
             fTitle = title ?? "";
             if (File.Exists(fPath))
             {
-                Dictionary<TDicomDataSet, List<TDicomDataSet>> children = new Dictionary<TDicomDataSet, List<TDicomDataSet>>();
-                foreach (TDicomDoc doc in GetAllDocs())
-                {
-                    children[doc.fDataSet] = doc.fChildren.ConvertAll(child => child.fDataSet);
-                }
                 fDataSet.SetString(0x0004, 0x1130, "CS", fTitle);
-                WriteDICOMDIR(fDataSet, fPatients.ConvertAll(patient => patient.fDataSet), children);
+                RewriteDICOMDIR();
+            }
+        }
+
+        /// <summary>
+        ///  Sets the Instance Number of an image record; a DICOMDIR already on disk is written again with it.
+        /// </summary>
+        public void SetImageNumber(TDicomDoc image, int imageNumber)
+        {
+            image.fDataSet.SetString(0x0020, 0x0013, "IS", imageNumber.ToString());
+            if (File.Exists(fPath))
+            {
+                RewriteDICOMDIR();
             }
         }
 
@@ -241,6 +248,19 @@ namespace JalviTo
             dicomdir.WriteFile(fPath, kDirectoryStorage, instanceUID);
             Read();
             ReadRecords();
+        }
+
+        /// <summary>
+        ///  Writes the records as they are in memory to the DICOMDIR again.
+        /// </summary>
+        private void RewriteDICOMDIR()
+        {
+            Dictionary<TDicomDataSet, List<TDicomDataSet>> children = new Dictionary<TDicomDataSet, List<TDicomDataSet>>();
+            foreach (TDicomDoc doc in GetAllDocs())
+            {
+                children[doc.fDataSet] = doc.fChildren.ConvertAll(child => child.fDataSet);
+            }
+            WriteDICOMDIR(fDataSet, fPatients.ConvertAll(patient => patient.fDataSet), children);
         }
 
         private static string GetRecordType(TDicomDataSet dataSet)
