@@ -77,6 +77,11 @@ namespace ShowCase.Tests
                 Assert.Equal("Measurements", reopened.GetSeriesList()[0].GetSeriesDescription());
                 Assert.Equal("SMITH, ANNA", reopened.GetSeriesList()[0].GetReferringPhysician());
                 Assert.Equal(Path.Combine(folder, "VASCSR"), reopened.GetSeriesList()[3].GetSRfilePath());
+
+                TDicomDataSet report = TDicomDataSet.ReadFile(Path.Combine(folder, "DICOMDIR")).GetItems(0x0004, 0x1220)
+                    .Find(record => record.GetString(0x0004, 0x1500) == "TEXTSR");
+                Assert.Equal("IS", report.GetElement(0x0020, 0x0013).fVR);
+                Assert.Equal("Diagnostic Imaging Report", report.GetFirstItem(0x0040, 0xA043).GetString(0x0008, 0x0104));
             }
             finally
             {

@@ -30,6 +30,16 @@ namespace JalviTo
         private const uint kPixelData = 0x7FE00010;
         private static readonly Encoding fEncoding = Encoding.GetEncoding(28591);
         private static readonly string[] fLongVRs = { "OB", "OD", "OF", "OL", "OV", "OW", "SQ", "SV", "UC", "UN", "UR", "UT", "UV" };
+        // the VRs (PS3.6) of the keys that a directory record copies, for elements read in implicit VR
+        private static readonly Dictionary<uint, string> fRecordKeyVRs = new Dictionary<uint, string>
+        {
+            { 0x00080018, "UI" }, { 0x00080020, "DA" }, { 0x00080023, "DA" }, { 0x00080030, "TM" }, { 0x00080033, "TM" },
+            { 0x00080050, "SH" }, { 0x00080060, "CS" }, { 0x00080070, "LO" }, { 0x00080090, "PN" }, { 0x00080100, "SH" },
+            { 0x00080102, "SH" }, { 0x00080103, "SH" }, { 0x00080104, "LO" }, { 0x00081030, "LO" }, { 0x0008103E, "LO" },
+            { 0x00100010, "PN" }, { 0x00100020, "LO" }, { 0x0020000D, "UI" }, { 0x0020000E, "UI" }, { 0x00200010, "SH" },
+            { 0x00200011, "IS" }, { 0x00200013, "IS" }, { 0x00280008, "IS" }, { 0x0040A043, "SQ" }, { 0x0040A491, "CS" },
+            { 0x0040A493, "CS" }
+        };
 
         private SortedList<uint, TDicomElement> fElements = new SortedList<uint, TDicomElement>();
         public long fOffset;
@@ -330,7 +340,11 @@ namespace JalviTo
                     }
                     value = itemStream.ToArray();
                 }
-                string vr = dicomElement.fVR ?? "UN";
+                string vr = dicomElement.fVR;
+                if (vr == null && !fRecordKeyVRs.TryGetValue(dicomElement.fTag, out vr))
+                {
+                    vr = "UN";
+                }
                 writer.Write((ushort)(dicomElement.fTag >> 16));
                 writer.Write((ushort)(dicomElement.fTag & 0xFFFF));
                 writer.Write(fEncoding.GetBytes(vr));
