@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using JalviTo;
 using Xunit;
 
@@ -21,7 +24,7 @@ namespace ShowCase.Tests
         }
 
         [Fact]
-        public void DicomFileInfoReadsAnImageAndAnSR()
+        public unsafe void DicomFileInfoReadsAnImageAndAnSR()
         {
             using (DicomFileInfo info = new DicomFileInfo(TestData.File("IMG1")))
             {
@@ -50,6 +53,33 @@ namespace ShowCase.Tests
                 Assert.Equal(1, info.IsSR());
                 Assert.Equal(0, info.IsImage());
             }
+
+            // explicit VR with a private sequence as UN of undefined length, its item in implicit VR
+            string path = Path.Combine(Path.GetTempPath(), "showcase-" + Guid.NewGuid().ToString("N"));
+            using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
+            {
+                writer.Write(new byte[128]);
+                writer.Write(Encoding.ASCII.GetBytes("DICM\u0002\0\u0010\0UI\u0014\01.2.840.10008.1.2.1\0"));
+                writer.Write(new byte[] { 0x09, 0, 0x10, 0x10, (byte)'U', (byte)'N', 0, 0, 0xFF, 0xFF, 0xFF, 0xFF, 0xFE, 0xFF, 0x00, 0xE0, 0xFF, 0xFF, 0xFF, 0xFF });
+                writer.Write(Encoding.ASCII.GetBytes("\t\0\u0011\u0010\u0004\0\0\0ACME"));
+                writer.Write(new byte[] { 0xFE, 0xFF, 0x0D, 0xE0, 0, 0, 0, 0, 0xFE, 0xFF, 0xDD, 0xE0, 0, 0, 0, 0 });
+                writer.Write(Encoding.ASCII.GetBytes("\u0010\0\u0010\0PN\b\0DOE^JOHN"));
+            }
+            using (DicomFileInfo info = new DicomFileInfo(path))
+            {
+                Assert.Equal("DOE^JOHN", info.GetPatientName());
+            }
+
+            // a file read again hands on its new data set through the same pointer
+            File.Copy(TestData.File("IMG1"), path, true);
+            using (TDicomFile file = new TDicomFile(path))
+            {
+                file.GetDataSetPointer();
+                File.Copy(TestData.File("IMG2"), path, true);
+                file.Read();
+                Assert.Equal("1.2.826.0.1.3680043.9.7001.1.1.2", ((TDicomDataSet)GCHandle.FromIntPtr((IntPtr)file.GetDataSetPointer()).Target).GetString(0x0008, 0x0018));
+            }
+            File.Delete(path);
         }
 
         [Fact]
@@ -147,6 +177,7 @@ namespace ShowCase.Tests
 
                 systolic.EqualExceptDerivation(null, ref currentHasModifier);
                 Assert.False(mean.EqualExceptDerivation(plain, ref currentHasModifier));
+                Assert.True(mean.EqualExceptDerivation(plain, ref currentHasModifier));
                 Assert.False(plain.EqualExceptDerivation(systolic, ref currentHasModifier));
             }
         }

@@ -22,7 +22,7 @@ namespace JalviTo
 			bool result;
 			if (!removeTrailingCaretsChecked)
 			{
-				key = Registry.CurrentUser.OpenSubKey("Software\\IxteVik\\ShowCase\\Deidentify", true);
+				key = Registry.CurrentUser.OpenSubKey("Software\\IxteVik\\ShowCase\\Deidentify", false);
 				if (key != null)
 				{
 					value = key.GetValue("RemoveTrailingCaretsFromPatientName");
@@ -34,6 +34,7 @@ namespace JalviTo
 							removeTrailingCarets = true;
 						}
 					}
+					key.Close();
 				}
 			}
 			removeTrailingCaretsChecked = true;

@@ -474,6 +474,7 @@ namespace JalviTo
                     {
                         existingFolderDir = fFolderDirList[i];
                         fFolderDirList.RemoveAt(i);
+                        found = true;
                     }
 
                     i = i + 1;

@@ -16,6 +16,7 @@ namespace JalviTo
                 unsafe {
                     if (fUmTHash != null) {
                         Module1.delete ( (void*) fUmTHash );
+                        fUmTHash = null;
                     } 
                 }
             }

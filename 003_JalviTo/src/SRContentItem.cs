@@ -196,11 +196,12 @@ namespace JalviTo
                         }
                         else
                         {
+                            isUniqueValue = true;
                             for (int i = 0; i < fTestContentItemValueList.Count; ++i)
                             {
-                                if (fContentItemValue != fTestContentItemValueList[i])
+                                if (fContentItemValue == fTestContentItemValueList[i])
                                 {
-                                    isUniqueValue = true;
+                                    isUniqueValue = false;
                                 }
                             }
                         }

@@ -21,6 +21,7 @@ namespace JalviTo
             if (fPdfBuffer != null)
             {
                 Module1.free(fPdfBuffer);
+                fPdfBuffer = null;
             }
         }
 

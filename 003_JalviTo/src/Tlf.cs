@@ -12,6 +12,7 @@ namespace JalviTo
             if (fTlf != null)
             {
                 Module1.delete(fTlf);
+                fTlf = null;
             }
         }
 

@@ -223,7 +223,8 @@ namespace JalviTo
             else if (dicomElement.fVR == "SQ" || length == kUndefinedLength
                      || (dicomElement.fVR == null && length >= 8 && position + 4 <= end && Tag(bytes, position) == kItem))
             {
-                dicomElement.fItems = ReadItems(bytes, ref position, length == kUndefinedLength ? end : position + (int)length, explicitVR);
+                // an undefined-length UN holds its items in implicit VR (PS3.5 6.2.2)
+                dicomElement.fItems = ReadItems(bytes, ref position, length == kUndefinedLength ? end : position + (int)length, explicitVR && dicomElement.fVR != "UN");
             }
             else
             {

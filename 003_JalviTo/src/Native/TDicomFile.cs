@@ -88,6 +88,11 @@ namespace JalviTo
         public virtual void Read()
         {
             fDataSet = (File.Exists(fPath) ? TDicomDataSet.ReadFile(fPath) : null) ?? new TDicomDataSet();
+            if (fDataSetPointer != null)
+            {
+                GCHandle handle = GCHandle.FromIntPtr((IntPtr)fDataSetPointer);
+                handle.Target = fDataSet;
+            }
             fReadTime = GetWriteTime();
         }
 
