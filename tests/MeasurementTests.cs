@@ -84,20 +84,29 @@ namespace ShowCase.Tests
                 Assert.Contains("AV Vmax,1.2,m/s,,,,Antegrade Flow,,,,,", csv);
                 Assert.Contains("     LVIDd 2D 4.8123 cm, 2D mode, Mean", Export(tree, MeasurementControl.ExportFormat.Format_Text));
             }
+
+            // in the constructed sections, a pulmonary venous section (its group unnamed) comes before the shunt section
+            using (StructuredReport sr = new StructuredReport(TestData.Report("ECHOSR2")))
+            using (CardiacMeasurementTree tree = new CardiacMeasurementTree())
+            {
+                tree.ConstructSectionNodes();
+                tree.SetSR(sr);
+                TreeNodeCollection sections = tree.TreeViewControl.Nodes;
+                Assert.Equal(new[] { "Pulmonary Venous Structure", "Cardiac Shunt Study" }, new[] { sections[0].Text, sections[1].Text });
+            }
         }
 
         [Fact]
         public void VascularTreeShowsVascularAndUserDefinedSections()
         {
+            string findSite = "", laterality = "", sectionName = "";
+            List<SRContainerContentItem> groups = new List<SRContainerContentItem>();
+            List<SRContentItem> measurements = new List<SRContentItem>();
+            SRCodedEntry sectionEntry = null;
             using (StructuredReport sr = new StructuredReport(TestData.File("VASCSR")))
             using (VascularMeasurementTree tree = new VascularMeasurementTree())
             {
                 tree.SetSR(sr);
-                string findSite = "", laterality = "", sectionName = "";
-                List<SRContainerContentItem> groups = new List<SRContainerContentItem>();
-                List<SRContentItem> measurements = new List<SRContentItem>();
-                SRCodedEntry sectionEntry = null;
-
                 Assert.True(tree.IsVascularMeasurementSection(Root(sr, 0), ref findSite, ref laterality, ref groups, ref measurements, ref sectionEntry));
                 Assert.Equal("Common Carotid Artery", findSite);
                 Assert.Equal("Right", laterality);
@@ -113,6 +122,23 @@ namespace ShowCase.Tests
                 Assert.Contains("RI,0.7,1,", etdrs);
                 Assert.Contains("Plaque Length,1.5,cm,", etdrs);
                 Assert.Contains("     EDV 25.5 cm/s", Export(tree, MeasurementControl.ExportFormat.Format_Text));
+            }
+
+            // unnamed containers, a group with a label and laterality before one without, a comment of three lines
+            using (StructuredReport sr = new StructuredReport(TestData.Report("VASCSR2")))
+            using (VascularMeasurementTree tree = new VascularMeasurementTree())
+            {
+                tree.SetSR(sr);
+                groups.Clear();
+                Assert.True(tree.IsVascularMeasurementSection(Root(sr, 0), ref findSite, ref laterality, ref groups, ref measurements, ref sectionEntry));
+                Assert.Single(groups);
+                Assert.True(tree.IsUserDefinedMeasurementSection(Root(sr, 1), ref sectionName));
+                tree.DisplayUserDefinedSection(Root(sr, 1), sectionName);
+                TreeNodeCollection nodes = tree.TreeViewControl.Nodes;
+                Assert.Equal("Measurement Group, Plaque 1, Left", nodes[0].Text);
+                Assert.Equal("Plaque Length", nodes[0].Nodes[0].Nodes[0].Text);
+                Assert.Equal("Measurement Group, ", nodes[1].Text);
+                Assert.Equal(new[] { "Calcified.", "No ulceration." }, new[] { nodes[1].Nodes[1].Nodes[0].Text, nodes[1].Nodes[1].Nodes[nodes[1].Nodes[1].Nodes.Count - 1].Text });
             }
         }
 
@@ -174,6 +200,8 @@ namespace ShowCase.Tests
                 grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
 
                 MethodInfo processDialogKey = typeof(EvlatorDataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo processDataGridViewKey = typeof(EvlatorDataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                processDataGridViewKey.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.T) });
                 Assert.True((bool)processDialogKey.Invoke(grid, new object[] { Keys.P }));
                 Assert.Equal("Pulmonic", grid.SelectedRows[0].Cells[0].Value);
             }

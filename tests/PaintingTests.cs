@@ -41,6 +41,8 @@ namespace ShowCase.Tests
                 Bitmap bitmap = PaintBackground(control);
                 Assert.True(bitmap.GetPixel(20, 0).R > 200 && bitmap.GetPixel(20, 0).B < 50, control.GetType().Name);
                 Assert.True(bitmap.GetPixel(20, 39).B > 200 && bitmap.GetPixel(20, 39).R < 50, control.GetType().Name);
+                control.Size = new Size(0, 0);
+                Invoke(control, "OnPaintBackground", new PaintEventArgs(Graphics.FromImage(bitmap), control.ClientRectangle));
             }
         }
 

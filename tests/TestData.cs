@@ -16,6 +16,14 @@ namespace ShowCase.Tests
         }
 
         /// <summary>
+        ///  A report of tests/data/reports, outside the sample folder.
+        /// </summary>
+        public static string Report(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "reports", name);
+        }
+
+        /// <summary>
         ///  A new folder holding the sample's DICOM files without their DICOMDIR.
         /// </summary>
         public static string CopyWithoutDicomdir()

@@ -183,7 +183,7 @@ namespace EvlatorControlLibrary
             entry = new SRCodedEntry("T-48600", "SRT", "", "Vena Cava");
             fTreeView.Nodes.Add(entry.GetCodeMeaning()).Tag = entry;
 
-            entry = new SRCodedEntry("T-35400", "SRT", "", "Pulmonary Venous Structure");
+            entry = new SRCodedEntry("T-48581", "SRT", "", "Pulmonary Venous Structure");
             fTreeView.Nodes.Add(entry.GetCodeMeaning()).Tag = entry;
 
             entry = new SRCodedEntry("P5-30031", "SRT", "", "Cardiac Shunt Study");

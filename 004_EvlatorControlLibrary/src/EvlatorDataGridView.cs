@@ -14,7 +14,8 @@ namespace EvlatorControlLibrary
         // the numeric or alphabetic character typed.
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            Keys keyCode = keyData & Keys.KeyCode;
+            // a key with Ctrl or Alt is a shortcut, not a search
+            Keys keyCode = (keyData & (Keys.Control | Keys.Alt)) == 0 ? keyData & Keys.KeyCode : Keys.None;
 
             switch (keyCode)
             {
@@ -77,7 +78,7 @@ namespace EvlatorControlLibrary
         // data grid is being edited.
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            switch (e.KeyCode)
+            switch (e.Control || e.Alt ? Keys.None : e.KeyCode)
             {
                 case Keys.D0:
                 case Keys.D1:
@@ -373,7 +374,7 @@ namespace EvlatorControlLibrary
                             // in the search string
                             if (targetValue.Length >= searchLength)
                             {
-                                string actualValue = targetValue;
+                                string actualValue = targetValue.ToUpper();
 
                                 // Remove the target value to be the same length as the search string
                                 if (targetValue.Length > searchLength)

@@ -144,19 +144,22 @@ namespace EvlatorControlLibrary
         {
             Graphics g = e.Graphics;
 
-            if (e.State == DrawItemState.Selected)
+            if ((e.State & DrawItemState.Selected) != 0)
             {
                 LinearGradientBrush backSelectedBrush = new LinearGradientBrush(e.Bounds, selectedTopColor, selectedBottomColor, LinearGradientMode.Vertical);
                 g.FillRectangle(backSelectedBrush, e.Bounds);
+                backSelectedBrush.Dispose();
 
                 Rectangle topArea = new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, 5);
                 LinearGradientBrush brushHeader = new LinearGradientBrush(topArea, Color.FromArgb(255, 206, 145), Color.FromArgb(255, 206, 145), LinearGradientMode.Vertical);
                 g.FillRectangle(brushHeader, topArea);
+                brushHeader.Dispose();
             }
             else
             {
                 LinearGradientBrush backBrush = new LinearGradientBrush(e.Bounds, topColor, bottomColor, LinearGradientMode.Vertical);
                 g.FillRectangle(backBrush, e.Bounds);
+                backBrush.Dispose();
             }
 
             int imageIndex = TabPages[e.Index].ImageIndex;
@@ -183,8 +186,10 @@ namespace EvlatorControlLibrary
 
             SolidBrush stringBrush = new SolidBrush(fUnselectedTextColor);
 
-            if (e.State == DrawItemState.Selected)
+            if ((e.State & DrawItemState.Selected) != 0)
             {
+                stringFont.Dispose();
+                stringBrush.Dispose();
                 stringFont = new Font(font, font.Style | FontStyle.Bold);
                 stringBrush = new SolidBrush(fSelectedTextColor);
             }
@@ -193,6 +198,9 @@ namespace EvlatorControlLibrary
             sf.Alignment = sf.LineAlignment = StringAlignment.Near;
 
             g.DrawString(TabPages[e.Index].Text, stringFont, stringBrush, textRectangle, sf);
+            stringFont.Dispose();
+            stringBrush.Dispose();
+            sf.Dispose();
         }
         #endregion
 

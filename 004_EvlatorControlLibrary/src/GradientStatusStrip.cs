@@ -51,8 +51,13 @@ namespace EvlatorControlLibrary
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
             Graphics g = pevent.Graphics;
-            LinearGradientBrush theGradientBrush = new LinearGradientBrush(ClientRectangle, topColor, bottomColor, LinearGradientMode.Vertical);
-            g.FillRectangle(theGradientBrush, ClientRectangle);
+            if (ClientRectangle.Width > 0 && ClientRectangle.Height > 0)
+            {
+                using (LinearGradientBrush theGradientBrush = new LinearGradientBrush(ClientRectangle, topColor, bottomColor, LinearGradientMode.Vertical))
+                {
+                    g.FillRectangle(theGradientBrush, ClientRectangle);
+                }
+            }
         }
        
         # endregion

@@ -166,7 +166,7 @@ namespace EvlatorControlLibrary
                         {
                             container.GetContentItem(itemIdx, ref contentItem);
                             valueEntry = contentItem.GetConceptNameCodedEntry();
-                            if (valueEntry.GetCodeValue().CompareTo("G-C0E3") == 0 &&
+                            if (valueEntry != null && valueEntry.GetCodeValue().CompareTo("G-C0E3") == 0 &&
                                 valueEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
                             {
                                 bFindingSiteFound = true;
@@ -235,7 +235,7 @@ namespace EvlatorControlLibrary
                         if (foundContainedItem)
                         {
                             // Try to detect the key for a measurement group that holds a measurement.
-                            if (contentItem.GetConceptNameCodedEntry().GetCodeValue() == "G-0373" &&
+                            if (contentItem.GetConceptNameCodedEntry() != null && contentItem.GetConceptNameCodedEntry().GetCodeValue() == "G-0373" &&
                                 contentItem.GetConceptNameCodedEntry().GetCodingSchemeDesignator() == "SRT")
                             {
                                 // The content item is the key for a measurement group.
@@ -246,7 +246,7 @@ namespace EvlatorControlLibrary
                             if (contentItem.GetType() == typeof(SRContainerContentItem))
                             {
                                 // We have a nested container - deal with it.
-                                DisplayContainerContents((SRContainerContentItem)contentItem, treeNode.Nodes[containerItemIdx]);
+                                DisplayContainerContents((SRContainerContentItem)contentItem, treeNode.LastNode);
                             }
                         }
                     }
@@ -351,7 +351,8 @@ namespace EvlatorControlLibrary
                     }
                     else
                     {
-                        bFinished = true;
+                        // an empty line ends the text only where nothing follows it
+                        bFinished = displayValue.Length == 0;
                     }
                 }
             }
@@ -407,7 +408,7 @@ namespace EvlatorControlLibrary
                     if (contentItem.GetType() == typeof(SRContainerContentItem))
                     {
                         // We have a nested container - deal with it.
-                        DisplayContainerContents((SRContainerContentItem)contentItem, node.Nodes[containerItemIdx]);
+                        DisplayContainerContents((SRContainerContentItem)contentItem, node.LastNode);
                     }
                 }
             }
@@ -687,6 +688,7 @@ namespace EvlatorControlLibrary
                 {
                     LinearGradientBrush gradientBrush = new LinearGradientBrush(rowBounds, fTopColorRootNodes, fBottomColorRootNodes, LinearGradientMode.Vertical);
                     e.Graphics.FillRectangle(gradientBrush, rowBounds);
+                    gradientBrush.Dispose();
                 }
             }
 
@@ -721,6 +723,10 @@ namespace EvlatorControlLibrary
                     if (focusPen != null) focusPen.Dispose();
                 }
             }
+
+            backSlashFont.Dispose();
+            brushText.Dispose();
+            stringFormat.Dispose();
         }
 
         public override void SetSR(StructuredReport inSR)

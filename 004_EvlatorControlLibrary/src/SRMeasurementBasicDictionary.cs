@@ -54,13 +54,14 @@ namespace EvlatorControlLibrary {
         }
 
         public override void LoadDictionaryFile(string dictionaryFileFullPath) {
+            StreamReader sr = null;
             try {
                 string DICOMMeasurementName = "";
                 string DICOMCodeSchemeDesignator = "";
                 string DICOMCodeValue = "";
                 string LocalAbbreviation = "";
                 //get an input file object
-                StreamReader sr = File.OpenText(dictionaryFileFullPath);
+                sr = File.OpenText(dictionaryFileFullPath);
                 //read file
                 String input = sr.ReadLine();
                 //make sure there is no leading version number line
@@ -103,6 +104,9 @@ namespace EvlatorControlLibrary {
                 string theMsg = "Exception thrown: " + ex.Message;
                 ShowCaseTrace.WriteError(ShowCaseTrace.SRSwitch.TraceError, theMsg);
                 fDictionaryLoaded = false;
+                if (sr != null) {
+                    sr.Close();
+                }
             }
         }
     }

@@ -72,13 +72,13 @@ namespace EvlatorControlLibrary
                     contentItem.GetContentItem(iChild, ref innerContentItem);
                     codedEntry = innerContentItem.GetConceptNameCodedEntry();
 
-                    if (codedEntry.GetCodeValue().CompareTo("G-C0E3") == 0 && codedEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
+                    if (codedEntry != null && codedEntry.GetCodeValue().CompareTo("G-C0E3") == 0 && codedEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
                     {
                         foundFindSite = true;
                         findSite = innerContentItem.GetValue();
                         sectionCodedEntry = ((SRCodedContentItem)innerContentItem).GetValueCodedEntry();
                     }
-                    else if (codedEntry.GetCodeValue().CompareTo("G-C171") == 0 && codedEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
+                    else if (codedEntry != null && codedEntry.GetCodeValue().CompareTo("G-C171") == 0 && codedEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
                     {
                         laterality = innerContentItem.GetValue();
                     }
@@ -181,7 +181,7 @@ namespace EvlatorControlLibrary
 
                         if (innerContentItem.GetType() == typeof(SRContainerContentItem))
                         {
-                            DisplayContainerContents((SRContainerContentItem)innerContentItem, parentNode.Nodes[iChild]);
+                            DisplayContainerContents((SRContainerContentItem)innerContentItem, parentNode.LastNode);
                         }
                     }
                 }
@@ -233,6 +233,8 @@ namespace EvlatorControlLibrary
                 if (succeed == true && measurementGroupItem.GetType() == typeof(SRContainerContentItem))
                 {
                     //now loop through mment group item to get label (hopefully)
+                    text = "";
+                    label = "";
                     int groupItemCnt = measurementGroupItem.GetContentItemCount();
 
                     for (int j = 0; j < groupItemCnt; j++)
@@ -251,7 +253,7 @@ namespace EvlatorControlLibrary
 
                             SRCodedEntry codedEntry = groupChildItem.GetConceptNameCodedEntry();
 
-                            if (codedEntry.GetCodeValue().CompareTo("G-C171") == 0 && codedEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
+                            if (codedEntry != null && codedEntry.GetCodeValue().CompareTo("G-C171") == 0 && codedEntry.GetCodingSchemeDesignator().CompareTo("SRT") == 0)
                             {
                                 text = groupChildItem.GetValue();
                             }
@@ -287,7 +289,7 @@ namespace EvlatorControlLibrary
 
                             if (innerContentItem.GetType() == typeof(SRContainerContentItem))
                             {
-                                DisplayContainerContents((SRContainerContentItem)innerContentItem, parentNode.Nodes[iChild]);
+                                DisplayContainerContents((SRContainerContentItem)innerContentItem, parentNode.LastNode);
                             }
                         }      
                     }
