@@ -337,11 +337,11 @@ namespace EvlatorControlLibrary
             if (validKey)
             {
                 // Get the difference between the last time a character was typed and the time the current character was typed
-                TimeSpan timeInteval = DateTime.Now - fLastCharacterTime;
+                TimeSpan timeInterval = DateTime.Now - fLastCharacterTime;
 
                 // If the time since the last character was typed has elapsed 2 seconds or greater, 
                 // reinitialize the search string to be ignorant of previously typed characters
-                if (timeInteval.TotalSeconds > 2)
+                if (timeInterval.TotalSeconds > 2)
                 {
                     fSearchString = "";
                 }

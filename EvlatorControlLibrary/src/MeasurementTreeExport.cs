@@ -606,7 +606,7 @@ namespace EvlatorControlLibrary
             if (nodeFont == null) nodeFont = ((TreeView)sender).Font;
 
             // Create a bold font by deriving a parent font.
-            Font backSlashFont = new Font(nodeFont.FontFamily,
+            Font boldFont = new Font(nodeFont.FontFamily,
                                           nodeFont.Size,
                                           FontStyle.Bold);
 
@@ -635,7 +635,7 @@ namespace EvlatorControlLibrary
                         if (sRInfoItem.GetDerivation().Trim().Length > 0)
                         {
                             e.Graphics.DrawString(sRInfoItem.GetAbbreviatedLabel(),
-                            backSlashFont,
+                            boldFont,
                             brushText,
                             Rectangle.Inflate(firstColumnBounds, 0, 0),
                             stringFormat);
@@ -724,7 +724,7 @@ namespace EvlatorControlLibrary
                 }
             }
 
-            backSlashFont.Dispose();
+            boldFont.Dispose();
             brushText.Dispose();
             stringFormat.Dispose();
         }

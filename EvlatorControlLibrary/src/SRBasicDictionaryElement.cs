@@ -7,13 +7,13 @@ namespace EvlatorControlLibrary {
         //the coding scheme of the code as it is loaded from the dictionary
         private string fDicomMeasurementCodingScheme;
         //the measurement code as it is loaded from the dictionary
-        private string fDdicomMeasurementCode;
+        private string fDicomMeasurementCode;
         //the abbreviation as it is loaded from the dictionary
         private string fAbbreviation;
         public SRBasicDictionaryElement(string inDicomMeasurementName, string inDicomMeasurementCodingScheme, string inDicomMeasurementCode, string inAbbreviation) {
             fDicomMeasurementName = inDicomMeasurementName;
             fDicomMeasurementCodingScheme = inDicomMeasurementCodingScheme;
-            fDdicomMeasurementCode = inDicomMeasurementCode;
+            fDicomMeasurementCode = inDicomMeasurementCode;
             fAbbreviation = inAbbreviation;
         }
 
@@ -24,7 +24,7 @@ namespace EvlatorControlLibrary {
             return fDicomMeasurementCodingScheme;
         }
         public string GetDicomMeasurementCode() {
-            return fDdicomMeasurementCode;
+            return fDicomMeasurementCode;
         }
         public string GetAbbreviation() {
             return fAbbreviation;

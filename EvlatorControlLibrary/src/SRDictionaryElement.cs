@@ -18,7 +18,7 @@ namespace EvlatorControlLibrary {
         //the coding scheme of the code as it is loaded from the dictionary
         private string fDicomMeasurementCodingScheme;
         //the measurement code as it is loaded from the dictionary
-        private string fDdicomMeasurementCode;
+        private string fDicomMeasurementCode;
         //the abbreviation as it is loaded from the dictionary
         private string fAbbreviation;
         //a list of modifiers that may be attached to the measurements
@@ -31,7 +31,7 @@ namespace EvlatorControlLibrary {
             ExtractCode(fSRSectionName, ref fSRSectionCodingScheme, ref fSRSectionCodeValue);
             fDicomMeasurementName = inDicomMeasurementName;
             fDicomMeasurementCodingScheme = inDicomMeasurementCodingScheme;
-            fDdicomMeasurementCode = inDicomMeasurementCode;
+            fDicomMeasurementCode = inDicomMeasurementCode;
             fAbbreviation = inAbbreviation;
             fModifierList = inModifierList;
         }
@@ -54,7 +54,7 @@ namespace EvlatorControlLibrary {
             return fDicomMeasurementCodingScheme;
         }
         public string GetDicomMeasurementCode() {
-            return fDdicomMeasurementCode;
+            return fDicomMeasurementCode;
         }
         public string GetAbbreviation() {
             return fAbbreviation;

@@ -82,7 +82,7 @@ namespace JalviTo
             DicomDirectory folderDir = null;
             string strTrace = "";
             DriveType eDriveType;
-            bool bIsWritabel;
+            bool bIsWritable;
             bool bIsRemovable;
             string strDrive;
             AvailableDrive availableDrive = null;
@@ -113,11 +113,11 @@ namespace JalviTo
 
                     folderDir.SetRemovable(bIsRemovable);
 
-                    bIsWritabel = true;
+                    bIsWritable = true;
                     if ((eDriveType == DriveType.CDRom) || (eDriveType == DriveType.Unknown))
-                        bIsWritabel = false;
+                        bIsWritable = false;
 
-                    folderDir.SetWritable(bIsWritabel);
+                    folderDir.SetWritable(bIsWritable);
                 }
             }
 

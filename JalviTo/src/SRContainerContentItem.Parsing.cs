@@ -5,7 +5,7 @@ namespace JalviTo
         private unsafe void ParseContentItem(TDicomDataSet* contentSequenceDataSet)
         {
             ParseContentItem(contentSequenceDataSet, 0);
-            fcontinuityOfContent = Module1.Get<TDicomDataSet>(contentSequenceDataSet).GetString(0x0040, 0xA050) ?? "";
+            fContinuityOfContent = Module1.Get<TDicomDataSet>(contentSequenceDataSet).GetString(0x0040, 0xA050) ?? "";
         }
     }
 }

@@ -7,7 +7,7 @@ namespace JalviTo
     /// </summary>
     public partial class SRContainerContentItem : SRContentItem
     {
-        private string fcontinuityOfContent;
+        private string fContinuityOfContent;
 
         private SRContainerContentItem()
         {
@@ -30,14 +30,14 @@ namespace JalviTo
         /// <returns>Continuity of Content which is either SEPARATE or CONTINUOUS</returns>
         public string GetContinuityOfContent()
         {
-            string result = fcontinuityOfContent;
+            string result = fContinuityOfContent;
             return result;
         }
 
         protected void Initialize()
         {
             InitializeBase();
-            fcontinuityOfContent = "";
+            fContinuityOfContent = "";
         }
     }
 }

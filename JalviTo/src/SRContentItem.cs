@@ -116,9 +116,9 @@ namespace JalviTo
         [return: MarshalAs(UnmanagedType.U1)]
         public bool EqualExceptDerivation(SRContentItem otherContentItem, ref bool currentItemHasDerivationModifier)
         {
-            List<SRContentItem> fContentModifierList = null;
-            List<SRContentItem> fNoModifierList = null;
-            string UpperCaseModifierValue = null;
+            List<SRContentItem> contentModifierList = null;
+            List<SRContentItem> noModifierList = null;
+            string upperCaseModifierValue = null;
             bool test = false;
             currentItemHasDerivationModifier = false;
             // This routine returns true if the 2 content items are the same except for the addition of either a 
@@ -136,41 +136,41 @@ namespace JalviTo
                     //this determines which content item list is the one to check for the modifier
                     if (fContentItemList.Count > otherContentItem.fContentItemList.Count)
                     {
-                        fContentModifierList = otherContentItem.fContentItemList;
-                        fNoModifierList = fContentItemList;
+                        contentModifierList = otherContentItem.fContentItemList;
+                        noModifierList = fContentItemList;
                         currentItemHasDerivationModifier = true;
                     }
                     else
                     {
-                        fContentModifierList = fContentItemList;
-                        fNoModifierList = otherContentItem.fContentItemList;
+                        contentModifierList = fContentItemList;
+                        noModifierList = otherContentItem.fContentItemList;
                         currentItemHasDerivationModifier = false;
                     }
                     test = true;
                     bool isAttributeDerivationModifier = false;
-                    for (int i = 0; i < fNoModifierList.Count; ++i)
+                    for (int i = 0; i < noModifierList.Count; ++i)
                     {
                         //here we are testing to see if the item in the longer list is a derivation modifier
                         //the concept name portion will be the same in both cases, but the concpet value
                         //will be different
-                        if ((!(fNoModifierList[i].fConceptName.ToUpper() == "SELECTION STATUS") || !(fNoModifierList[i].fContentItemValue.ToUpper() == "MEAN VALUE CHOSEN")))
+                        if ((!(noModifierList[i].fConceptName.ToUpper() == "SELECTION STATUS") || !(noModifierList[i].fContentItemValue.ToUpper() == "MEAN VALUE CHOSEN")))
                         {
                             bool countFlag = false;
-                            UpperCaseModifierValue = fNoModifierList[i].fContentItemValue.ToUpper();
-                            if ((fNoModifierList[i].fConceptNameCodedValue.GetCodeValue() == "121401") && (fNoModifierList[i].fConceptNameCodedValue.GetCodingSchemeDesignator() == "DCM"))
+                            upperCaseModifierValue = noModifierList[i].fContentItemValue.ToUpper();
+                            if ((noModifierList[i].fConceptNameCodedValue.GetCodeValue() == "121401") && (noModifierList[i].fConceptNameCodedValue.GetCodingSchemeDesignator() == "DCM"))
                             {
-                                if (UpperCaseModifierValue == "MEAN" || UpperCaseModifierValue == "MEDIAN" ||
-                                    UpperCaseModifierValue == "MODE" || UpperCaseModifierValue == "MINIMUM" || UpperCaseModifierValue == "MAXIMUM")
+                                if (upperCaseModifierValue == "MEAN" || upperCaseModifierValue == "MEDIAN" ||
+                                    upperCaseModifierValue == "MODE" || upperCaseModifierValue == "MINIMUM" || upperCaseModifierValue == "MAXIMUM")
                                 {
                                     isAttributeDerivationModifier = true;
                                     continue;
                                 }
                             }
-                            for (int j = 0; j < fContentModifierList.Count; ++j)
+                            for (int j = 0; j < contentModifierList.Count; ++j)
                             {
-                                if (fNoModifierList[i].fConceptName == fContentModifierList[j].fConceptName)
+                                if (noModifierList[i].fConceptName == contentModifierList[j].fConceptName)
                                 {
-                                    if (fNoModifierList[i].fContentItemValue == fContentModifierList[j].fContentItemValue)
+                                    if (noModifierList[i].fContentItemValue == contentModifierList[j].fContentItemValue)
                                     {
                                         countFlag = true;
                                     }

@@ -63,15 +63,15 @@ public partial class StudyDirRec
 	public unsafe bool GetPatientDirRec(ref PatientDirRec thePatient)
 	{
 		TPatientDoc* ptr = null;
-		TStudyDoc* cast = null;
+		TStudyDoc* study = null;
 		bool result = false;
 		if (this.fDicomDirectory != null)
 		{
-			cast = (TStudyDoc*)this.fDicomDirectory.GetUmStudy(this.fStudyUID);
-			if (cast != (TStudyDoc*)null)
+			study = this.fDicomDirectory.GetUmStudy(this.fStudyUID);
+			if (study != null)
 			{
-				ptr = (TPatientDoc*)Module1.Study_getPatient((TDicomDoc*)cast);
-				if (ptr != (TPatientDoc*)null)
+				ptr = (TPatientDoc*)Module1.Study_getPatient((TDicomDoc*)study);
+				if (ptr != null)
 				{
 					thePatient = new PatientDirRec(ptr, this.fDicomDirectory);
 					if (thePatient != null)
