@@ -3,7 +3,7 @@ using ManagedUtilities;
 namespace JalviTo
 {
     /// <summary>
-    /// This class represents a non-Sends From Implantation SR Content Item
+    /// This class represents an SR Content Item of value type CONTAINER
     /// </summary>
     public partial class SRContainerContentItem : SRContentItem
     {
@@ -24,7 +24,7 @@ namespace JalviTo
         }
 
         /// <summary>
-        /// Returns the ContinuityOfContent which should be one of SEPARATE or CONTINUOS for the
+        /// Returns the ContinuityOfContent which should be one of SEPARATE or CONTINUOUS for the
         /// SR Container Content Item
         /// </summary>
         /// <returns>Continuity of Content which is either SEPARATE or CONTINUOUS</returns>

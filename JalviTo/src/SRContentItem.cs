@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace JalviTo
 {
 	/// <summary>
-	/// This class represents a non-Sends From Implantation SR Content Item
+	/// This class represents an SR Content Item
 	/// </summary>
 	public abstract partial class SRContentItem
 	{

@@ -3,7 +3,7 @@ using ManagedUtilities;
 namespace JalviTo
 {
 	/// <summary>
-	/// This class represents a non-Sends From Implantation SR Content Item
+	/// This class represents an SR Content Item of value type PNAME
 	/// </summary>
 	public partial class SRPnameContentItem : SRContentItem
 	{

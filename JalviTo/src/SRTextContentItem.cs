@@ -3,7 +3,7 @@ using ManagedUtilities;
 namespace JalviTo
 {
 	/// <summary>
-	/// This class represents a non-Sends From Implantation SR Content Item
+	/// This class represents an SR Content Item of value type TEXT
 	/// </summary>
 	public partial class SRTextContentItem : SRContentItem
 	{
