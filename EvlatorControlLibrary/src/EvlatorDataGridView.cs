@@ -421,5 +421,5 @@ namespace EvlatorControlLibrary
             return validKey;
         }
 
-    } ;
+    }
 }

@@ -51,7 +51,7 @@ namespace EvlatorControlLibrary
             if (srContentItem.GetType() != typeof(SRContainerContentItem))
                 return false;
 
-            SRContainerContentItem contentItem = (SRContainerContentItem)srContentItem; ;
+            SRContainerContentItem contentItem = (SRContainerContentItem)srContentItem;
             SRCodedEntry codedEntry = contentItem.GetConceptNameCodedEntry();
 
             if (codedEntry == null || codedEntry.GetCodeValue().CompareTo("121070") != 0 || codedEntry.GetCodingSchemeDesignator().CompareTo("DCM") != 0)
@@ -111,7 +111,7 @@ namespace EvlatorControlLibrary
 
             bool userDefSect = false;
 
-            SRContainerContentItem contentItem = (SRContainerContentItem)srContentItem; ;
+            SRContainerContentItem contentItem = (SRContainerContentItem)srContentItem;
             SRCodedEntry codedEntry = contentItem.GetConceptNameCodedEntry();
             sectionName = contentItem.GetConceptName();
 

@@ -11,8 +11,7 @@ public class AvailableDrive
 
 	public string GetDriveLetter()
 	{
-		string text = null;
-		text = "";
+		string text = "";
 		if (this.fDriveInfo != null)
 		{
 			text = this.fDriveInfo.Name;

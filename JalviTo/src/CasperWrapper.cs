@@ -10,7 +10,7 @@ public class CasperWrapper : IDisposable
 
 	private unsafe void FreeCasperLibrary()
 	{
-		if (this.fCasper != (HINSTANCE__*)null)
+		if (this.fCasper != null)
 		{
 			Module1.FreeLibrary(this.fCasper);
 		}

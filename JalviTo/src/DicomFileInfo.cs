@@ -37,8 +37,7 @@ namespace JalviTo
 
         public ValueType GetContentDate()
         {
-            ValueType dtResult = null;
-            dtResult = GetDate((int)(TagGroup.dgImage), (int)(TagGroup.dtContentDate));
+            ValueType dtResult = GetDate((int)(TagGroup.dgImage), (int)(TagGroup.dtContentDate));
             if (null == dtResult)
             {
                 dtResult = GetDate((int)(TagGroup.dgImage), (int)(TagGroup.dtStudyDate));
@@ -48,8 +47,7 @@ namespace JalviTo
 
         public ValueType GetContentTime()
         {
-            ValueType dtResult = null;
-            dtResult = GetTime((int)(TagGroup.dgImage), (int)(TagGroup.dtContentTime), (int)(TagGroup.dtContentTimeLen));
+            ValueType dtResult = GetTime((int)(TagGroup.dgImage), (int)(TagGroup.dtContentTime), (int)(TagGroup.dtContentTimeLen));
             if (dtResult == null)
                 dtResult = GetTime((int)(TagGroup.dgImage), (int)(TagGroup.dtStudyTime), (int)(TagGroup.dtStudyTimeLen));
             return dtResult;

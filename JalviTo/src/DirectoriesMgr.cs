@@ -263,8 +263,6 @@ namespace JalviTo
 
             if (null == existingFolderDir)
             {
-                string fullPath = System.IO.Path.GetFileName(directoryFullPath);
-                string parent = System.IO.Path.GetDirectoryName(directoryFullPath);
                 folderDir = this.AddToFolderDirList(directoryFullPath, false);
             }
             else
@@ -303,7 +301,7 @@ namespace JalviTo
                     found = true;
                 }
 
-                i = i + 1; ;
+                i = i + 1;
             }
 
             i = 0;

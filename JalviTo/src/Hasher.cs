@@ -15,7 +15,7 @@ namespace JalviTo
             {
                 unsafe {
                     if (fUmTHash != null) {
-                        Module1.delete ( (void*) fUmTHash );
+                        Module1.delete(fUmTHash);
                         fUmTHash = null;
                     } 
                 }

@@ -49,7 +49,7 @@ public partial class ImageDirRec
 		if (this.fDicomDirectory != null)
 		{
 			ptr = this.fDicomDirectory.GetUmImage(this.fInstanceUID);
-			if (ptr != (TImageDoc*)null)
+			if (ptr != null)
 			{
 				Module1.Image_setImageNumber(ptr, imageNumber);
 				this.fImageNumber = imageNumber;
@@ -78,7 +78,7 @@ public partial class ImageDirRec
 		TImageDoc* ptr = null;
 		int result = 0;
 		ptr = this.fDicomDirectory.GetUmImage(this.fInstanceUID);
-		if (ptr != (TImageDoc*)null)
+		if (ptr != null)
 		{
 			result = Module1.Dicom_getItemSizeKBytes((TDicomDoc*)ptr);
 		}

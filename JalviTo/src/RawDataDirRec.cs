@@ -50,7 +50,7 @@ public partial class RawDataDirRec
 		TRawDataDoc* ptr = null;
 		int result = 0;
 		ptr = this.fDicomDirectory.GetUmRawData(this.fInstanceUID);
-		if (ptr != (TRawDataDoc*)null)
+		if (ptr != null)
 		{
 			result = Module1.Dicom_getItemSizeKBytes((TDicomDoc*)ptr);
 		}

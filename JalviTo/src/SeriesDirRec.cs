@@ -90,10 +90,10 @@ public partial class SeriesDirRec
 		TSeriesDoc* series = null;
 		PatientDirRec result = null;
 		series = this.fDicomDirectory.GetUmSeries(this.fSeriesUID);
-		if (series != (TSeriesDoc*)null)
+		if (series != null)
 		{
 			ptr = Module1.Series_getPatient(series);
-			if (ptr != (TPatientDoc*)null)
+			if (ptr != null)
 			{
 				result = new PatientDirRec(ptr, this.fDicomDirectory);
 			}
@@ -107,10 +107,10 @@ public partial class SeriesDirRec
 		TSeriesDoc* series = null;
 		StudyDirRec result = null;
 		series = this.fDicomDirectory.GetUmSeries(this.fSeriesUID);
-		if (series != (TSeriesDoc*)null)
+		if (series != null)
 		{
 			ptr = Module1.Series_getStudy(series);
-			if (ptr != (TStudyDoc*)null)
+			if (ptr != null)
 			{
 				result = new StudyDirRec(ptr, this.fDicomDirectory);
 			}
@@ -148,7 +148,7 @@ public partial class SeriesDirRec
 		TSeriesDoc* ptr = null;
 		int result = 0;
 		ptr = this.fDicomDirectory.GetUmSeries(this.fSeriesUID);
-		if (ptr != (TSeriesDoc*)null)
+		if (ptr != null)
 		{
 			result = Module1.Dicom_getItemSizeKBytes((TDicomDoc*)ptr);
 		}

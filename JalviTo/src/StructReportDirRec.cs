@@ -48,7 +48,7 @@ public partial class StructReportDirRec
 		if (this.fDicomDirectory != null)
 		{
 			ptr = this.fDicomDirectory.GetUmSR(this.fInstanceUID);
-			if (ptr != (TSR_Doc*)null && Module1.SR_GetSRType(ptr) != 0)
+			if (ptr != null && Module1.SR_GetSRType(ptr) != 0)
 			{
 				result = true;
 			}

@@ -119,8 +119,7 @@ namespace JalviTo
 
         public string GetCompletionFlag()
         {
-            string result = null;
-            result = "";
+            string result = "";
             if (IsValid())
             {
                 result = fSrIod.GetAttribute(0x40, 0xa491, 32, "");
@@ -130,8 +129,7 @@ namespace JalviTo
 
         public string GetVerificationFlag()
         {
-            string result = null;
-            result = "";
+            string result = "";
             if (IsValid())
             {
                 result = fSrIod.GetAttribute(0x40, 0xa493, 32, "");
@@ -141,8 +139,7 @@ namespace JalviTo
 
         public string GetSRInstanceNumber()
         {
-            string result = null;
-            result = "";
+            string result = "";
             if (IsValid())
             {
                 result = fSrIod.GetAttribute(0x20, 0x13, 32, "");
@@ -152,8 +149,7 @@ namespace JalviTo
 
         public string GetStudyUID()
         {
-            string result = null;
-            result = "";
+            string result = "";
             if (IsValid())
             {
                 result = fSrIod.GetAttribute(0x20, 0xd, 65, "");
@@ -163,8 +159,7 @@ namespace JalviTo
 
         public string GetSeriesUID()
         {
-            string result = null;
-            result = "";
+            string result = "";
             if (IsValid())
             {
                 result = fSrIod.GetAttribute(0x20, 0xe, 65, "");
@@ -174,8 +169,7 @@ namespace JalviTo
 
         public string GetSRUID()
         {
-            string result = null;
-            result = "";
+            string result = "";
             if (fSrIod != null)
             {
                 result = fSrIod.GetAttribute(0x8, 0x18, 65, "");

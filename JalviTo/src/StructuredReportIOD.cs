@@ -101,7 +101,7 @@ namespace JalviTo
         protected bool ParseSR()
         {
             TracePatientName("Parsing of Structured Report Content Tree started for Patient:  ");
-            bool conceptNameOK = ParseConceptNameCodeSequence();
+            ParseConceptNameCodeSequence();
             bool contentTreeOK = ParseContentTree();
             bool result = contentTreeOK;
             return result;
@@ -167,8 +167,7 @@ namespace JalviTo
 
         private void TracePatientName(string messagePrefix)
         {
-            string trMessage = null;
-            trMessage = messagePrefix + GetPatientName() + "  Patient ID = " + GetPatientNumber();
+            string trMessage = messagePrefix + GetPatientName() + "  Patient ID = " + GetPatientNumber();
             ShowCaseTrace.WriteInfo(ShowCaseTrace.SRSwitch.TraceInfo, trMessage);
         }
     }
