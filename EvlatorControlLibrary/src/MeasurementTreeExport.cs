@@ -607,8 +607,8 @@ namespace EvlatorControlLibrary
 
             // Create a bold font by deriving a parent font.
             Font boldFont = new Font(nodeFont.FontFamily,
-                                          nodeFont.Size,
-                                          FontStyle.Bold);
+                                     nodeFont.Size,
+                                     FontStyle.Bold);
 
             bool bDrawNodeText = true;
             bool bDrawChildText = true;
